@@ -1,0 +1,6 @@
+namespace Skins
+{
+    public enum SkinType
+    {
+    }
+}
