@@ -55,7 +55,7 @@ namespace UnityEngine
 
     public class MonoBehaviour
     {
-        public GameObject gameObject { get; private set; }
+        public GameObject gameObject { get; internal set; }
 
         public Transform transform => gameObject.transform;
 
@@ -65,8 +65,6 @@ namespace UnityEngine
             GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, value);
             return this;
         }
-
-        internal void Attach(GameObject owner) => gameObject = owner;
     }
 
     public class GameObject
@@ -77,8 +75,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : MonoBehaviour, new()
         {
-            var component = new T();
-            component.Attach(this);
+            var component = new T { gameObject = this };
             _components.Add(component);
             return component;
         }
