@@ -9,9 +9,9 @@ namespace Gameplay.Player {
 
         private void Update()
         {
-            float ySize = _minSize + Mathf.Clamp((transform.position.y - _minSizeY) / (_maxSizeY - _minSizeY), 0, 1) * (_maxSize - _minSize);
+            float size = _minSize + Mathf.Clamp((transform.position.y - _minSizeY) / (_maxSizeY - _minSizeY), 0, 1) * (_maxSize - _minSize);
 
-            transform.localScale = new Vector3(ySize, ySize, ySize);
+            transform.localScale = new Vector3(size, size, size);
         }
     }
 }
